@@ -15,6 +15,10 @@ namespace PowerPointCtrl2 {
       this.filepath = filepath;
     }
 
+    public bool Exists() {
+      return File.Exists(this.filepath);
+    }
+
     public bool WriteLineAndClose(string txt) {
       try {
         // If WriteLine throws, Close is skipped and the file handle stays open until finalization.

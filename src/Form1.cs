@@ -46,11 +46,16 @@ namespace PowerPointCtrl2 {
 
   public partial class Form1 : Form {
     private DiscoveryService.PocketDiscoveryImplService discoveryService;
+    private FileAccess urlFile = new FileAccess();
 
     public Form1() {
       InitializeComponent();
       this.discoveryService = new DiscoveryService.PocketDiscoveryImplService();
 
+      String url = this.urlFile.Exists() ? this.urlFile.ReadLineAndClose() : null;
+      if (url != null) {
+        this.dsUrl.Text = url;
+      }
     }
 
     /// <summary>
@@ -97,6 +102,7 @@ namespace PowerPointCtrl2 {
     }
 
     private void searchButton_Click(object sender, EventArgs e) {
+      this.urlFile.WriteLineAndClose(this.dsUrl.Text);
       // Both lists are cleared, so each new search also drops every synchronized service.
       this.availableServices.Items.Clear();
       this.synchronizedServices.Items.Clear();
