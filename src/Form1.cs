@@ -79,10 +79,9 @@ namespace PowerPointCtrl2 {
             && foundServices != null && foundServices.Length > 0) {
           // The reply is read as space-separated pairs, and only the first item of each pair is
           // kept. For "a x b y", it yields ["a", "b"].
-          String[] splitted = foundServices.Split(' ');
-          // With an odd count the last item has no slot, so i / 2 reaches the array length and
-          // throws; the catch then returns an empty array.
-          String[] resultArray = new string[splitted.Length / 2];
+          // Trailing spaces are dropped, and with an odd count the last item still gets its slot.
+          String[] splitted = foundServices.TrimEnd(' ').Split(' ');
+          String[] resultArray = new string[(splitted.Length + 1) / 2];
           for (int i = 0; i < splitted.Length; i += 2) {
             resultArray[i / 2] = splitted[i];
           }
@@ -131,28 +130,44 @@ namespace PowerPointCtrl2 {
     }
 
     private void nextButton_Click(object sender, EventArgs e) {
-      // Calls run one by one on the UI thread; an exception from one service stops the loop before
-      // the remaining services are reached.
+      // Calls run one by one on the UI thread; a service that fails is shown in a message box, and
+      // the remaining services are still reached.
       foreach (SlideshowServiceWrapper s in this.synchronizedServices.Items) {
-        s.NextSlide();
+        try {
+          s.NextSlide();
+        } catch (Exception exc) {
+          MessageBox.Show(s + ": " + exc.Message);
+        }
       }
     }
 
     private void previousButton_Click(object sender, EventArgs e) {
       foreach (SlideshowServiceWrapper s in this.synchronizedServices.Items) {
-        s.PreviousSlide();
+        try {
+          s.PreviousSlide();
+        } catch (Exception exc) {
+          MessageBox.Show(s + ": " + exc.Message);
+        }
       }
     }
 
     private void startButton_Click(object sender, EventArgs e) {
       foreach (SlideshowServiceWrapper s in this.synchronizedServices.Items) {
-        s.StartSlideShow();
+        try {
+          s.StartSlideShow();
+        } catch (Exception exc) {
+          MessageBox.Show(s + ": " + exc.Message);
+        }
       }
     }
 
     private void stopButton_Click(object sender, EventArgs e) {
       foreach (SlideshowServiceWrapper s in this.synchronizedServices.Items) {
-        s.StopSlideShow();
+        try {
+          s.StopSlideShow();
+        } catch (Exception exc) {
+          MessageBox.Show(s + ": " + exc.Message);
+        }
       }
     }
 

@@ -74,16 +74,21 @@ namespace PowerPointCtrl2.Tests {
     }
 
     [Fact]
-    public void ControlButtonsDriveEverySynchronizedSlideshow() {
+    public void ControlButtonsDriveEverySynchronizedSlideshowPastOneUnreachable() {
+      string unreachable = "http://127.0.0.1:18089/axis/services/slideshowService";
       Form1 form = Searched(Discovery);
+      Control<ListBox>(form, "availableServices").Items.Insert(0, unreachable);
       MoveAllRight(form);
-      Click(form, "startButton_Click");
-      Click(form, "nextButton_Click");
-      Click(form, "nextButton_Click");
-      Click(form, "previousButton_Click");
-      Assert.All(Slideshows, s => Assert.True(s.Running && s.Slide == 2));
-      Click(form, "stopButton_Click");
+      List<string> boxes = Boxes(() => {
+        Click(form, "startButton_Click");
+        Click(form, "nextButton_Click");
+        Click(form, "nextButton_Click");
+        Click(form, "previousButton_Click");
+        Assert.All(Slideshows, s => Assert.True(s.Running && s.Slide == 2));
+        Click(form, "stopButton_Click");
+      });
       Assert.All(Slideshows, s => Assert.False(s.Running));
+      Assert.Equal(5, boxes.Count(box => box.StartsWith(unreachable + ": ")));
     }
 
     [Fact]
