@@ -21,7 +21,7 @@ namespace PowerPointCtrl2 {
     private Button nextButton;
     private ContextMenu avServMenu;
     private MenuItem menuItem1;
-    private ContextMenu synSercMenu;
+    private ContextMenu synServMenu;
     private MenuItem menuItem2;
 
     protected override void Dispose(bool disposing) {
@@ -39,7 +39,7 @@ namespace PowerPointCtrl2 {
       this.moveLeft = new Button();
       this.moveRight = new Button();
       this.synchronizedServices = new ListBox();
-      this.synSercMenu = new ContextMenu();
+      this.synServMenu = new ContextMenu();
       this.menuItem2 = new MenuItem();
       this.availableServices = new ListBox();
       this.avServMenu = new ContextMenu();
@@ -117,15 +117,15 @@ namespace PowerPointCtrl2 {
       // 
       // synchronizedServices
       // 
-      this.synchronizedServices.ContextMenu = this.synSercMenu;
+      this.synchronizedServices.ContextMenu = this.synServMenu;
       this.synchronizedServices.Location = new Point(140, 142);
       this.synchronizedServices.Name = "synchronizedServices";
       this.synchronizedServices.Size = new Size(100, 100);
       this.synchronizedServices.TabIndex = 4;
       // 
-      // synSercMenu
+      // synServMenu
       // 
-      this.synSercMenu.MenuItems.Add(this.menuItem2);
+      this.synServMenu.MenuItems.Add(this.menuItem2);
       // 
       // menuItem2
       // 
